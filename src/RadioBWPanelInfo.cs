@@ -1,0 +1,156 @@
+using System;
+using System.Resources;
+
+using Keysight.SA.Data;
+
+namespace Agilent.SA.DigitalCATV
+{
+	/// <summary>
+	/// This class is a SoftPanelInfo class.
+	/// It is code behind for the SoftPanel.
+	/// </summary>
+	internal class RadioBWPanelInfo : Agilent.SA.Application.SoftPanelInfo
+	{
+        /// <summary>
+        /// Each key carries its bandwidth in hertz as button data, for example 6000000 for 6 MHz.
+        /// </summary>
+        protected Agilent.SA.Application.IOneOfNSelectionSoftKeyInfo _bw6Btn;
+        protected Agilent.SA.Application.IOneOfNSelectionSoftKeyInfo _bw7Btn;
+        protected Agilent.SA.Application.IOneOfNSelectionSoftKeyInfo _bw8Btn;
+
+        private Keysight.SA.Data.IEnumParameter  m_radioStd;
+
+
+
+		public RadioBWPanelInfo(Agilent.SA.InstInterfaces.IDataDictionary data) : base(data)
+		{
+			//
+			// Required for Windows.Forms Class Composition Designer support
+			//
+			InitializeComponent();
+			BindData();
+            // Read after the keys are built; the panel only reads it once it becomes active.
+            m_radioStd = data.SafeGet<IEnumParameter>("Radio Std");
+		}
+
+		/// <summary>
+		/// This method is required to handle initializing the SoftPanel
+		/// </summary>
+		private void InitializeComponent()
+		{
+            ResourceManager resources = new System.Resources.ResourceManager(typeof(RadioBWPanelInfo));
+            _bw6Btn = Agilent.SA.Application.SoftKeyInfoFactory.CreateInstance(this._bw6Btn);
+            _bw7Btn = Agilent.SA.Application.SoftKeyInfoFactory.CreateInstance(this._bw7Btn);
+            _bw8Btn = Agilent.SA.Application.SoftKeyInfoFactory.CreateInstance(this._bw8Btn);
+            ((Agilent.SA.Application.IImmediateActionSoftKeyInfo)(this._bw6Btn)).ButtonStyle = Agilent.SA.AppCommon.ImmediateActionStyle.Default;
+            ((Agilent.SA.Application.IImmediateActionSoftKeyInfo)(this._bw6Btn)).LabelText1 = resources.GetString("BW6BtnLabelText1");
+            ((Agilent.SA.Application.ISoftKeyInfo)(this._bw6Btn)).Name = "_bw6Btn";
+            ((Agilent.SA.Application.ISoftKeyInfo)(this._bw6Btn)).UserEnabled = false;
+            ((Agilent.SA.Application.IOneOfNSelectionInfo)(this._bw6Btn)).ButtonData = (Agilent.SA.Measurements.DigitalCATVModeParamStateFactory.enumRadioBW) 6000000;
+            ((Agilent.SA.Application.ISoftKeyInfo)(this._bw6Btn)).Click += new System.EventHandler(this.BW6Btn_Clicked);
+            ((Agilent.SA.Application.ISoftKeyInfo)(this._bw6Btn)).Position = 0;
+            ((Agilent.SA.Application.IImmediateActionSoftKeyInfo)(this._bw7Btn)).ButtonStyle = Agilent.SA.AppCommon.ImmediateActionStyle.Default;
+            ((Agilent.SA.Application.IImmediateActionSoftKeyInfo)(this._bw7Btn)).LabelText1 = resources.GetString("BW7BtnLabelText1");
+            ((Agilent.SA.Application.ISoftKeyInfo)(this._bw7Btn)).Name = "_bw7Btn";
+            ((Agilent.SA.Application.ISoftKeyInfo)(this._bw7Btn)).UserEnabled = false;
+            ((Agilent.SA.Application.IOneOfNSelectionInfo)(this._bw7Btn)).ButtonData = (Agilent.SA.Measurements.DigitalCATVModeParamStateFactory.enumRadioBW) 7000000;
+            ((Agilent.SA.Application.ISoftKeyInfo)(this._bw7Btn)).Click += new System.EventHandler(this.BW7Btn_Clicked);
+            ((Agilent.SA.Application.ISoftKeyInfo)(this._bw7Btn)).Position = 1;
+            ((Agilent.SA.Application.IImmediateActionSoftKeyInfo)(this._bw8Btn)).ButtonStyle = Agilent.SA.AppCommon.ImmediateActionStyle.Default;
+            ((Agilent.SA.Application.IImmediateActionSoftKeyInfo)(this._bw8Btn)).LabelText1 = resources.GetString("BW8BtnLabelText1");
+            ((Agilent.SA.Application.ISoftKeyInfo)(this._bw8Btn)).Name = "_bw8Btn";
+            ((Agilent.SA.Application.ISoftKeyInfo)(this._bw8Btn)).UserEnabled = false;
+            ((Agilent.SA.Application.IOneOfNSelectionInfo)(this._bw8Btn)).ButtonData = (Agilent.SA.Measurements.DigitalCATVModeParamStateFactory.enumRadioBW) 8000000;
+            ((Agilent.SA.Application.ISoftKeyInfo)(this._bw8Btn)).Click += new System.EventHandler(this.BW8Btn_Clicked);
+            ((Agilent.SA.Application.ISoftKeyInfo)(this._bw8Btn)).Position = 2;
+            // 
+            // RadioBWPanelInfo
+            // 
+            this.Add((Agilent.SA.Application.ISoftKeyInfo)(this._bw6Btn));
+            this.Add((Agilent.SA.Application.ISoftKeyInfo)(this._bw7Btn));
+            this.Add((Agilent.SA.Application.ISoftKeyInfo)(this._bw8Btn));
+            this.Title = resources.GetString("Title");
+            this.Name = "Radio BW";
+            this.ActiveContext += new System.EventHandler(this.OnActiveContext);
+        }
+
+		private void BindData()
+		{
+		}
+
+		protected override void ConnectEvents()
+		{
+			base.ConnectEvents ();
+		}
+
+		protected override void DisconnectEvents()
+		{
+			base.DisconnectEvents ();
+		}
+
+        public Agilent.SA.Application.IOneOfNSelectionSoftKeyInfo BW6Button
+        {
+            get { return _bw6Btn; }
+        }
+        public Agilent.SA.Application.IOneOfNSelectionSoftKeyInfo BW7Button
+        {
+            get { return _bw7Btn; }
+        }
+        public Agilent.SA.Application.IOneOfNSelectionSoftKeyInfo BW8Button
+        {
+            get { return _bw8Btn; }
+        }
+
+        private void OnActiveContext(object sender, EventArgs e)
+        {
+            // The enabled state is recomputed each time the panel becomes active, so a standard
+            // changed on another menu is reflected here before any key is pressed.
+            RadioStandard_ValueChanged();
+        }
+
+        private void RadioStandard_ValueChanged()
+        {
+            // The cases match the values stored as button data on the standard panel: 0 is J.83A,
+            // 1 is J.83B, 2 is J.83C.
+            switch ((int)(m_radioStd.Value))
+            {
+                // J.83B and J.83C allow only the 6 MHz key; 7 and 8 MHz are disabled.
+                case 1: //Radio_J83B
+                case 2: //Radio_J83C
+                    {
+                        _bw6Btn.Enabled = true;
+                        _bw7Btn.Enabled = false;
+                        _bw8Btn.Enabled = false;
+                        break;
+                    }
+                // J.83A and any value not listed here enable all three bandwidths.
+                case 0: //Radio_J83A
+                default:
+                    {
+                        _bw6Btn.Enabled = true;
+                        _bw7Btn.Enabled = true;
+                        _bw8Btn.Enabled = true;
+                        break;
+                    }
+            }
+        }
+
+        /// <summary>
+        /// Each bandwidth choice returns to the previous menu.
+        /// </summary>
+        private void BW6Btn_Clicked(object sender, System.EventArgs e)
+        {
+            this.Previous();
+        }
+
+        private void BW7Btn_Clicked(object sender, System.EventArgs e)
+        {
+            this.Previous();
+        }
+
+        private void BW8Btn_Clicked(object sender, System.EventArgs e)
+        {
+            this.Previous();
+        }
+	}
+}
