@@ -19,6 +19,7 @@ namespace Agilent.SA.DigitalCATV
     {
 
         protected IOneOfNBranchSoftKeyInfo _radioStdBtn;
+        protected IOneOfNBranchSoftKeyInfo _radioBWBtn;
         protected IActiveFunctionSoftKeyInfo _symbolRateBtn;
         protected IOneOfNBranchSoftKeyInfo _modFormatBtn;
 
@@ -40,6 +41,7 @@ namespace Agilent.SA.DigitalCATV
             ResourceManager resManager = new ResourceManager(typeof(DigitalCATVModeSetupPanelInfo));
 
             _radioStdBtn = SoftKeyInfoFactory.CreateInstance(_radioStdBtn);
+            _radioBWBtn = SoftKeyInfoFactory.CreateInstance(_radioBWBtn);
             _symbolRateBtn = SoftKeyInfoFactory.CreateInstance(_symbolRateBtn);
             _modFormatBtn = SoftKeyInfoFactory.CreateInstance(_modFormatBtn);
 
@@ -50,6 +52,13 @@ namespace Agilent.SA.DigitalCATV
             _radioStdBtn.SelectedDataParameter = DataDictionary["Radio Std"] as IEnumParameter;
             _radioStdBtn.Position = 0;
             _radioStdBtn.HelpContext = 41902;
+
+            // ----------- Radio BW Branch ----------
+            _radioBWBtn.ButtonStyle = OneOfNBranchStyle.Normal;
+            _radioBWBtn.LabelText1 = resManager.GetString("RadioBWBtnLabelText1");
+            _radioBWBtn.BranchContext = new SoftPanelActivationInfo(typeof(RadioBWPanelInfo));
+            _radioBWBtn.SelectedDataParameter = DataDictionary["Radio BW"] as IEnumParameter;
+            _radioBWBtn.Position = 1;
 
             // ------------ Symbol Rate button ----------
             _symbolRateBtn.ButtonStyle = ActiveFunctionStyle.Binary;
@@ -76,6 +85,7 @@ namespace Agilent.SA.DigitalCATV
 
             // ----------- Mode Setup panel ----------
             Add(_radioStdBtn);
+            Add(_radioBWBtn);
             Add(_symbolRateBtn);
             Add(_modFormatBtn);
             Title = resManager.GetString("Title");

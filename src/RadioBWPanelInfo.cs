@@ -76,6 +76,10 @@ namespace Agilent.SA.DigitalCATV
 
 		private void BindData()
 		{
+            Agilent.SA.Application.OneOfNInfoList list = new Agilent.SA.Application.OneOfNInfoList(
+				new Agilent.SA.Application.IOneOfNSelectionInfo[] { _bw6Btn, _bw7Btn, _bw8Btn });
+            list.BindParameter = _dataDictionary["Radio BW"] as Keysight.SA.Data.IParameter;
+            this.OneOfNInfoListCollection.Add(list);
 		}
 
 		protected override void ConnectEvents()

@@ -1,0 +1,7 @@
+// Stand-in for the analyzer platform: preselector centring; nothing here uses it.
+namespace Agilent.SA.Application
+{
+    public class CommonPreselectorCenter
+    {
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for the analyzer platform: the waveform measurement's configuration.
+namespace Agilent.SA.Measurements
+{
+    public class WaveformMeasConfig : MeasConfig
+    {
+    }
+}
