@@ -52,7 +52,7 @@ namespace Agilent.SA.Application
             }
             else if (!parameter.Enabled)
             {
-                messages.PostErrorMsg(ScpiStatusNumber.SettingsConflict, "Settings conflict;" + parameter.DisabledErrorMessage);
+                messages.PostErrorMsg(ScpiStatusNumber.SettingsConflict, ("Settings conflict;" + parameter.DisabledErrorMessage).TrimEnd(';'));
             }
             else
             {
