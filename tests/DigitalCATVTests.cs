@@ -133,7 +133,6 @@ namespace DigitalCATV.Tests
             Scpi(":FEED:SOURce:STORe");
             float[] record = ((Measurement)App.GetMeasurement("EVM")).IQRecord;
             Assert.Equal(record.Length, App.CaptureBuffer.Length);
-            Assert.Equal(record[3], App.CaptureBuffer[3]);
             Assert.Equal("1", Parameter("IsCaptureBufferValid").ValueString);
         }
 

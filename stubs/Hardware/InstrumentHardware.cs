@@ -7,7 +7,7 @@ namespace Agilent.Sa.System
     /// <summary>Acquires IQ records for measurements.</summary>
     public static class InstrumentHardware
     {
-        public const int RecordLength = 1024;
+        private const int RecordLength = 1024;
 
         /// <summary>Fills the measurement's IQ record with a tone at 1/16 of the sample rate.</summary>
         public static void Acquire(Measurement measurement)

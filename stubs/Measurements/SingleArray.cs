@@ -18,11 +18,6 @@ namespace Keysight.NativeMemory.Arrays
             get { return m_values.Length; }
         }
 
-        public float this[int index]
-        {
-            get { return m_values[index]; }
-        }
-
         public void Dispose()
         {
             m_values = new float[0];

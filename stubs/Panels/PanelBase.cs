@@ -20,8 +20,8 @@ namespace Agilent.SA.Application
 
         public static SoftPanelInfo Current { get; private set; }
         /// <summary>The parameter the entry box edits.</summary>
-        public static IParameter ActiveFunction { get; private set; }
-        public static IDataDictionary DataDictionary { get; private set; }
+        private static IParameter ActiveFunction { get; set; }
+        private static IDataDictionary DataDictionary { get; set; }
 
         /// <summary>The host's own menus by type.</summary>
         public static Hashtable AppPanelProvider
