@@ -165,7 +165,14 @@ namespace Agilent.Sa.SystemBase
 
         private void Run(Action action)
         {
-            action();
+            try
+            {
+                action();
+            }
+            catch (Exception ex)
+            {
+                InstrumentServiceProvider.GetService<MessageService>().PostErrorMsg(ScpiStatusNumber.ExecutionError, "Execution error;" + ex.Message);
+            }
             RefreshKeys();
         }
 
