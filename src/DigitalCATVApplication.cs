@@ -838,9 +838,10 @@ namespace Agilent.SA.DigitalCATV
             if (this.CaptureBuffer != null)
             {
                 this.CaptureBuffer.Dispose();
-                // Setting the buffer to null after Dispose makes a repeat release a no-op and
-                // marks the buffer invalid.
+                // Setting the buffer to null after Dispose makes a repeat release a no-op, and
+                // the status update then marks the buffer invalid.
                 this.CaptureBuffer = null;
+                UpdateStatusForCaptureBuffer();
             }
         }
 
