@@ -83,7 +83,7 @@ namespace Agilent.SA.DigitalCATV
 			_qam128Btn.ButtonStyle				= ImmediateActionStyle.Normal;
 			_qam128Btn.LabelText1				= resManager.GetString("QAM128BtnLabelText1");
 			_qam128Btn.Name					    = "_qam128Btn";
-			_qam128Btn.UserEnabled				= false;
+			_qam128Btn.UserEnabled				= true;
 			_qam128Btn.ButtonData				= DigitalCATVModeParamStateFactory.enumDemodType.qam128;
 			_qam128Btn.Click					= QAM128Btn_Clicked;
 			_qam128Btn.Position					= 3;
