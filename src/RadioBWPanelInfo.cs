@@ -42,33 +42,33 @@ namespace Agilent.SA.DigitalCATV
             _bw6Btn = Agilent.SA.Application.SoftKeyInfoFactory.CreateInstance(this._bw6Btn);
             _bw7Btn = Agilent.SA.Application.SoftKeyInfoFactory.CreateInstance(this._bw7Btn);
             _bw8Btn = Agilent.SA.Application.SoftKeyInfoFactory.CreateInstance(this._bw8Btn);
-            ((Agilent.SA.Application.IImmediateActionSoftKeyInfo)(this._bw6Btn)).ButtonStyle = Agilent.SA.AppCommon.ImmediateActionStyle.Default;
-            ((Agilent.SA.Application.IImmediateActionSoftKeyInfo)(this._bw6Btn)).LabelText1 = resources.GetString("BW6BtnLabelText1");
-            ((Agilent.SA.Application.ISoftKeyInfo)(this._bw6Btn)).Name = "_bw6Btn";
-            ((Agilent.SA.Application.ISoftKeyInfo)(this._bw6Btn)).UserEnabled = false;
-            ((Agilent.SA.Application.IOneOfNSelectionInfo)(this._bw6Btn)).ButtonData = (Agilent.SA.Measurements.DigitalCATVModeParamStateFactory.enumRadioBW) 6000000;
-            ((Agilent.SA.Application.ISoftKeyInfo)(this._bw6Btn)).Click += new System.EventHandler(this.BW6Btn_Clicked);
-            ((Agilent.SA.Application.ISoftKeyInfo)(this._bw6Btn)).Position = 0;
-            ((Agilent.SA.Application.IImmediateActionSoftKeyInfo)(this._bw7Btn)).ButtonStyle = Agilent.SA.AppCommon.ImmediateActionStyle.Default;
-            ((Agilent.SA.Application.IImmediateActionSoftKeyInfo)(this._bw7Btn)).LabelText1 = resources.GetString("BW7BtnLabelText1");
-            ((Agilent.SA.Application.ISoftKeyInfo)(this._bw7Btn)).Name = "_bw7Btn";
-            ((Agilent.SA.Application.ISoftKeyInfo)(this._bw7Btn)).UserEnabled = false;
-            ((Agilent.SA.Application.IOneOfNSelectionInfo)(this._bw7Btn)).ButtonData = (Agilent.SA.Measurements.DigitalCATVModeParamStateFactory.enumRadioBW) 7000000;
-            ((Agilent.SA.Application.ISoftKeyInfo)(this._bw7Btn)).Click += new System.EventHandler(this.BW7Btn_Clicked);
-            ((Agilent.SA.Application.ISoftKeyInfo)(this._bw7Btn)).Position = 1;
-            ((Agilent.SA.Application.IImmediateActionSoftKeyInfo)(this._bw8Btn)).ButtonStyle = Agilent.SA.AppCommon.ImmediateActionStyle.Default;
-            ((Agilent.SA.Application.IImmediateActionSoftKeyInfo)(this._bw8Btn)).LabelText1 = resources.GetString("BW8BtnLabelText1");
-            ((Agilent.SA.Application.ISoftKeyInfo)(this._bw8Btn)).Name = "_bw8Btn";
-            ((Agilent.SA.Application.ISoftKeyInfo)(this._bw8Btn)).UserEnabled = false;
-            ((Agilent.SA.Application.IOneOfNSelectionInfo)(this._bw8Btn)).ButtonData = (Agilent.SA.Measurements.DigitalCATVModeParamStateFactory.enumRadioBW) 8000000;
-            ((Agilent.SA.Application.ISoftKeyInfo)(this._bw8Btn)).Click += new System.EventHandler(this.BW8Btn_Clicked);
-            ((Agilent.SA.Application.ISoftKeyInfo)(this._bw8Btn)).Position = 2;
+            this._bw6Btn.ButtonStyle = Agilent.SA.AppCommon.ImmediateActionStyle.Default;
+            this._bw6Btn.LabelText1 = resources.GetString("BW6BtnLabelText1");
+            this._bw6Btn.Name = "_bw6Btn";
+            this._bw6Btn.UserEnabled = false;
+            this._bw6Btn.ButtonData = Agilent.SA.Measurements.DigitalCATVModeParamStateFactory.enumRadioBW.BW6MHz;
+            this._bw6Btn.Click += new System.EventHandler(this.BW6Btn_Clicked);
+            this._bw6Btn.Position = 0;
+            this._bw7Btn.ButtonStyle = Agilent.SA.AppCommon.ImmediateActionStyle.Default;
+            this._bw7Btn.LabelText1 = resources.GetString("BW7BtnLabelText1");
+            this._bw7Btn.Name = "_bw7Btn";
+            this._bw7Btn.UserEnabled = false;
+            this._bw7Btn.ButtonData = Agilent.SA.Measurements.DigitalCATVModeParamStateFactory.enumRadioBW.BW7MHz;
+            this._bw7Btn.Click += new System.EventHandler(this.BW7Btn_Clicked);
+            this._bw7Btn.Position = 1;
+            this._bw8Btn.ButtonStyle = Agilent.SA.AppCommon.ImmediateActionStyle.Default;
+            this._bw8Btn.LabelText1 = resources.GetString("BW8BtnLabelText1");
+            this._bw8Btn.Name = "_bw8Btn";
+            this._bw8Btn.UserEnabled = false;
+            this._bw8Btn.ButtonData = Agilent.SA.Measurements.DigitalCATVModeParamStateFactory.enumRadioBW.BW8MHz;
+            this._bw8Btn.Click += new System.EventHandler(this.BW8Btn_Clicked);
+            this._bw8Btn.Position = 2;
             // 
             // RadioBWPanelInfo
             // 
-            this.Add((Agilent.SA.Application.ISoftKeyInfo)(this._bw6Btn));
-            this.Add((Agilent.SA.Application.ISoftKeyInfo)(this._bw7Btn));
-            this.Add((Agilent.SA.Application.ISoftKeyInfo)(this._bw8Btn));
+            this.Add(this._bw6Btn);
+            this.Add(this._bw7Btn);
+            this.Add(this._bw8Btn);
             this.Title = resources.GetString("Title");
             this.Name = "Radio BW";
             this.ActiveContext += new System.EventHandler(this.OnActiveContext);
@@ -114,13 +114,11 @@ namespace Agilent.SA.DigitalCATV
 
         private void RadioStandard_ValueChanged()
         {
-            // The cases match the values stored as button data on the standard panel: 0 is J.83A,
-            // 1 is J.83B, 2 is J.83C.
-            switch ((int)(m_radioStd.Value))
+            switch ((Agilent.SA.Measurements.DigitalCATVModeParamStateFactory.enumRadioStd)m_radioStd.Value)
             {
                 // J.83B and J.83C allow only the 6 MHz key; 7 and 8 MHz are disabled.
-                case 1: //Radio_J83B
-                case 2: //Radio_J83C
+                case Agilent.SA.Measurements.DigitalCATVModeParamStateFactory.enumRadioStd.J83B:
+                case Agilent.SA.Measurements.DigitalCATVModeParamStateFactory.enumRadioStd.J83C:
                     {
                         _bw6Btn.Enabled = true;
                         _bw7Btn.Enabled = false;
@@ -128,7 +126,7 @@ namespace Agilent.SA.DigitalCATV
                         break;
                     }
                 // J.83A and any value not listed here enable all three bandwidths.
-                case 0: //Radio_J83A
+                case Agilent.SA.Measurements.DigitalCATVModeParamStateFactory.enumRadioStd.J83A:
                 default:
                     {
                         _bw6Btn.Enabled = true;

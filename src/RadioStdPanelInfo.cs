@@ -34,33 +34,33 @@ namespace Agilent.SA.DigitalCATV
             _j83aBtn = Agilent.SA.Application.SoftKeyInfoFactory.CreateInstance(this._j83aBtn);
             _j83bBtn = Agilent.SA.Application.SoftKeyInfoFactory.CreateInstance(this._j83bBtn);
             _j83cBtn = Agilent.SA.Application.SoftKeyInfoFactory.CreateInstance(this._j83cBtn);
-            ((Agilent.SA.Application.IImmediateActionSoftKeyInfo)(this._j83aBtn)).ButtonStyle = Agilent.SA.AppCommon.ImmediateActionStyle.Default;
-            ((Agilent.SA.Application.IImmediateActionSoftKeyInfo)(this._j83aBtn)).LabelText1 = resources.GetString("J83ABtnLabelText1");
-            ((Agilent.SA.Application.ISoftKeyInfo)(this._j83aBtn)).Name = "_j83aBtn";
-            ((Agilent.SA.Application.ISoftKeyInfo)(this._j83aBtn)).UserEnabled = true;
-            ((Agilent.SA.Application.IOneOfNSelectionInfo)(this._j83aBtn)).ButtonData = (Agilent.SA.Measurements.DigitalCATVModeParamStateFactory.enumRadioStd) (0 /*DigitalCATV.Radio_J83A*/);
-            ((Agilent.SA.Application.ISoftKeyInfo)(this._j83aBtn)).Click += new System.EventHandler(this.J83ABtn_Clicked);
-            ((Agilent.SA.Application.ISoftKeyInfo)(this._j83aBtn)).Position = 0;
-            ((Agilent.SA.Application.IImmediateActionSoftKeyInfo)(this._j83bBtn)).ButtonStyle = Agilent.SA.AppCommon.ImmediateActionStyle.Default;
-            ((Agilent.SA.Application.IImmediateActionSoftKeyInfo)(this._j83bBtn)).LabelText1 = resources.GetString("J83BBtnLabelText1");
-            ((Agilent.SA.Application.ISoftKeyInfo)(this._j83bBtn)).Name = "_j83bBtn";
-            ((Agilent.SA.Application.ISoftKeyInfo)(this._j83bBtn)).UserEnabled = true;
-            ((Agilent.SA.Application.IOneOfNSelectionInfo)(this._j83bBtn)).ButtonData = (Agilent.SA.Measurements.DigitalCATVModeParamStateFactory.enumRadioStd) (1 /*DigitalCATV.Radio_J83B*/);
-            ((Agilent.SA.Application.ISoftKeyInfo)(this._j83bBtn)).Click += new System.EventHandler(this.J83BBtn_Clicked);
-            ((Agilent.SA.Application.ISoftKeyInfo)(this._j83bBtn)).Position = 1;
-            ((Agilent.SA.Application.IImmediateActionSoftKeyInfo)(this._j83cBtn)).ButtonStyle = Agilent.SA.AppCommon.ImmediateActionStyle.Default;
-            ((Agilent.SA.Application.IImmediateActionSoftKeyInfo)(this._j83cBtn)).LabelText1 = resources.GetString("J83CBtnLabelText1");
-            ((Agilent.SA.Application.ISoftKeyInfo)(this._j83cBtn)).Name = "_j83cBtn";
-            ((Agilent.SA.Application.ISoftKeyInfo)(this._j83cBtn)).UserEnabled = true;
-            ((Agilent.SA.Application.IOneOfNSelectionInfo)(this._j83cBtn)).ButtonData = (Agilent.SA.Measurements.DigitalCATVModeParamStateFactory.enumRadioStd) (2 /*DigitalCATV.Radio_J83C*/);
-            ((Agilent.SA.Application.ISoftKeyInfo)(this._j83cBtn)).Click += new System.EventHandler(this.J83CBtn_Clicked);
-            ((Agilent.SA.Application.ISoftKeyInfo)(this._j83cBtn)).Position = 2;
+            this._j83aBtn.ButtonStyle = Agilent.SA.AppCommon.ImmediateActionStyle.Default;
+            this._j83aBtn.LabelText1 = resources.GetString("J83ABtnLabelText1");
+            this._j83aBtn.Name = "_j83aBtn";
+            this._j83aBtn.UserEnabled = true;
+            this._j83aBtn.ButtonData = Agilent.SA.Measurements.DigitalCATVModeParamStateFactory.enumRadioStd.J83A;
+            this._j83aBtn.Click += new System.EventHandler(this.J83ABtn_Clicked);
+            this._j83aBtn.Position = 0;
+            this._j83bBtn.ButtonStyle = Agilent.SA.AppCommon.ImmediateActionStyle.Default;
+            this._j83bBtn.LabelText1 = resources.GetString("J83BBtnLabelText1");
+            this._j83bBtn.Name = "_j83bBtn";
+            this._j83bBtn.UserEnabled = true;
+            this._j83bBtn.ButtonData = Agilent.SA.Measurements.DigitalCATVModeParamStateFactory.enumRadioStd.J83B;
+            this._j83bBtn.Click += new System.EventHandler(this.J83BBtn_Clicked);
+            this._j83bBtn.Position = 1;
+            this._j83cBtn.ButtonStyle = Agilent.SA.AppCommon.ImmediateActionStyle.Default;
+            this._j83cBtn.LabelText1 = resources.GetString("J83CBtnLabelText1");
+            this._j83cBtn.Name = "_j83cBtn";
+            this._j83cBtn.UserEnabled = true;
+            this._j83cBtn.ButtonData = Agilent.SA.Measurements.DigitalCATVModeParamStateFactory.enumRadioStd.J83C;
+            this._j83cBtn.Click += new System.EventHandler(this.J83CBtn_Clicked);
+            this._j83cBtn.Position = 2;
             // 
             // RadioStdPanelInfo
             // 
-            this.Add((Agilent.SA.Application.ISoftKeyInfo)(this._j83aBtn));
-            this.Add((Agilent.SA.Application.ISoftKeyInfo)(this._j83bBtn));
-            this.Add((Agilent.SA.Application.ISoftKeyInfo)(this._j83cBtn));
+            this.Add(this._j83aBtn);
+            this.Add(this._j83bBtn);
+            this.Add(this._j83cBtn);
             this.Title = resources.GetString("Title");
             this.Name = "Radio Std";
         }
