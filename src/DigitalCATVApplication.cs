@@ -37,7 +37,7 @@ namespace Agilent.SA.DigitalCATV
         #region private member
         private Hashtable m_platformDBItems;   // PlatformDBItems to DD.
         private IDataDictionary m_data;
-        private DVBCommonStateFactory m_ChanNumScipUI;
+        private DVBCommonStateFactory m_chanNumScpiUI;
         private CommonPreselectorCenter m_commonPreselCenter;
         private Keysight.Ccl.Api.UI.Scpi.ScpiTree m_tree;
         //保存TriggerDelay 触发延时的全局变量
@@ -104,17 +104,17 @@ namespace Agilent.SA.DigitalCATV
             base.Initialize(appInfo, measName);
 
             //initialize from the manifest file the version info
-            AssemblySettings an = new AssemblySettings();
-            string appVer = an["ApplicationVersion"];
+            AssemblySettings settings = new AssemblySettings();
+            string appVer = settings["ApplicationVersion"];
 
             //76 MPC:Update some PlatformDBItems for this mode
             GetPlatformInformation();
 
             //76 MPC:Apply and create State Factories for RAWDATA
-            using (StateFactoryManager _sfm = new StateFactoryManager(DataDictionary, ScpiExtender))
+            using (StateFactoryManager sfm = new StateFactoryManager(DataDictionary, ScpiExtender))
             {
                 m_yAxisUnitStateFactory = new YAxisUnitsStateFactory(DataDictionary);
-                _sfm.Add(m_yAxisUnitStateFactory, true);
+                sfm.Add(m_yAxisUnitStateFactory, true);
             }
 
             //76 MPC:Add Measurements
@@ -256,10 +256,10 @@ namespace Agilent.SA.DigitalCATV
         {
             // Only measurements that implement IIQCaptureMeasurement can fill the capture buffer.
             // For any other measurement the store action does nothing.
-            IIQCaptureMeasurement iqCatureMeasurement = this.CurrentMeasurement as IIQCaptureMeasurement;
-            if (iqCatureMeasurement != null)
+            IIQCaptureMeasurement iqCaptureMeasurement = this.CurrentMeasurement as IIQCaptureMeasurement;
+            if (iqCaptureMeasurement != null)
             {
-                iqCatureMeasurement.StoreRawdataToCaptureBuffer();
+                iqCaptureMeasurement.StoreRawdataToCaptureBuffer();
                 // The validity flag is refreshed after the store, so it reflects what the
                 // measurement actually wrote.
                 UpdateStatusForCaptureBuffer();
@@ -284,8 +284,8 @@ namespace Agilent.SA.DigitalCATV
             // Every measurement switch sets the limit-fail result back to true before anything
             // else happens.
             m_calcClimitsFailResult.Value = true;
-            IIQCaptureMeasurement iqCatureMeasurement = this.CurrentMeasurement as IIQCaptureMeasurement;
-            if (iqCatureMeasurement != null)
+            IIQCaptureMeasurement iqCaptureMeasurement = this.CurrentMeasurement as IIQCaptureMeasurement;
+            if (iqCaptureMeasurement != null)
             {
                 m_dataSource.Enabled = true;
                 return;
@@ -369,7 +369,7 @@ namespace Agilent.SA.DigitalCATV
             }
 
             // 绝对数表通道数设置
-            m_ChanNumScipUI = new DVBCommonStateFactory(this.DataDictionary);
+            m_chanNumScpiUI = new DVBCommonStateFactory(this.DataDictionary);
         }
 
         private void InitializeEvents()
@@ -492,7 +492,7 @@ namespace Agilent.SA.DigitalCATV
 
             //76 MPC: Connect Spiderman Switchable Computation for MM file use
             ConnectSpidermanExportImport();
-            m_ChanNumScipUI.ConnectSpidermanStandard(theTree);
+            m_chanNumScpiUI.ConnectSpidermanStandard(theTree);
         }
 
         /// <summary>
@@ -503,29 +503,29 @@ namespace Agilent.SA.DigitalCATV
             // On mode start, only the preamp external gain stays enabled. MS and BTS gains are
             // disabled and the selection is reset to Preamp. The checks against null skip
             // parameters that this platform lacks.
-            IRelativeAmplitudeParameter ExtGainParam = DataDictionary["ExtGainPreampDb"] as IRelativeAmplitudeParameter;
-            if (ExtGainParam != null)
+            IRelativeAmplitudeParameter extGainPreampParam = DataDictionary["ExtGainPreampDb"] as IRelativeAmplitudeParameter;
+            if (extGainPreampParam != null)
             {
-                ExtGainParam.Enabled = true;
+                extGainPreampParam.Enabled = true;
             }
 
-            IRelativeAmplitudeParameter modeBandsParam = DataDictionary["ExtGainMsDb"] as IRelativeAmplitudeParameter;
-            if (modeBandsParam != null)
+            IRelativeAmplitudeParameter extGainMsParam = DataDictionary["ExtGainMsDb"] as IRelativeAmplitudeParameter;
+            if (extGainMsParam != null)
             {
-                modeBandsParam.Enabled = false;
+                extGainMsParam.Enabled = false;
             }
 
-            IRelativeAmplitudeParameter bodeBandsParam = DataDictionary["ExtGainBtsDb"] as IRelativeAmplitudeParameter;
-            if (bodeBandsParam != null)
+            IRelativeAmplitudeParameter extGainBtsParam = DataDictionary["ExtGainBtsDb"] as IRelativeAmplitudeParameter;
+            if (extGainBtsParam != null)
             {
-                bodeBandsParam.Enabled = false;
+                extGainBtsParam.Enabled = false;
             }
             
-            IEnumParameter ExtGainSelParam = DataDictionary["ExtGainEnum"] as IEnumParameter;
+            IEnumParameter extGainSelParam = DataDictionary["ExtGainEnum"] as IEnumParameter;
 
-            if (ExtGainSelParam != null)
+            if (extGainSelParam != null)
             {
-                ExtGainSelParam.Value = ExtGain.Preamp;
+                extGainSelParam.Value = ExtGain.Preamp;
             }
 
             // The mode's own selection mirrors the platform ExtGainEnum reset above.
